@@ -216,7 +216,9 @@ namespace Planes_Estudio
             {
                 SqlDataReader SqlDr = Consultacomand.ExecuteReader(CommandBehavior.SingleResult);
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = SqlDr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(SqlDr);
+                Bsource.DataSource = Tabla;
                 SqlDr.Close();
                 BSRequisitos = Bsource;
                 return true;
@@ -246,9 +248,11 @@ namespace Planes_Estudio
             {
                 SqlDataReader SqlDr = Consultacomand.ExecuteReader(CommandBehavior.SingleResult);
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = SqlDr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(SqlDr);
+                Bsource.DataSource = Tabla;
                 BSBrequisitos = Bsource;
-                if (SqlDr.HasRows)
+                if (Tabla.Rows.Count > 0)
                 {
                     SqlDr.Close();
                     return true;
@@ -286,9 +290,11 @@ namespace Planes_Estudio
             {
                 SqlDataReader SqlDr = Consultacomand.ExecuteReader(CommandBehavior.SingleResult);
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = SqlDr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(SqlDr);
+                Bsource.DataSource = Tabla;
                 BSBrequisitos = Bsource;
-                if (SqlDr.HasRows)
+                if (Tabla.Rows.Count > 0)
                 {
                     MessageBox.Show("La materia ya está registrada como requisito", "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -325,9 +331,11 @@ namespace Planes_Estudio
             {
                 SqlDataReader SqlDr = Consultacomand.ExecuteReader(CommandBehavior.SingleResult);
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = SqlDr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(SqlDr);
+                Bsource.DataSource = Tabla;
                 BSBequivalencias = Bsource;
-                if (SqlDr.HasRows)
+                if (Tabla.Rows.Count > 0)
                 {
                     SqlDr.Close();
                     return true;
@@ -365,9 +373,11 @@ namespace Planes_Estudio
             {
                 SqlDataReader SqlDr = Consultacomand.ExecuteReader(CommandBehavior.SingleResult);
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = SqlDr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(SqlDr);
+                Bsource.DataSource = Tabla;
                 BSBrequisitos = Bsource;
-                if (SqlDr.HasRows)
+                if (Tabla.Rows.Count > 0)
                 {
                     MessageBox.Show("La materia ya está registrada como equivalencia", "Agregando materia equivalente", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
@@ -568,7 +578,9 @@ namespace Planes_Estudio
             try
             {
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = Dr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(Dr);
+                Bsource.DataSource = Tabla;
                 BSMplan = Bsource;
                 Dr.Close();
             }
@@ -590,7 +602,9 @@ namespace Planes_Estudio
             try
             {
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = Dr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(Dr);
+                Bsource.DataSource = Tabla;
                 BSSeleccion = Bsource;
                 Dr.Close();
             }
@@ -832,7 +846,9 @@ namespace Planes_Estudio
             try
             {
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = Dr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(Dr);
+                Bsource.DataSource = Tabla;
                 BSCatalogo = Bsource;
                 Dr.Close();
             }
@@ -850,7 +866,9 @@ namespace Planes_Estudio
             try
             {
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = Dr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(Dr);
+                Bsource.DataSource = Tabla;
                 BSCatalogo = Bsource;
                 Dr.Close();
             }
@@ -873,7 +891,9 @@ namespace Planes_Estudio
             try
             {
                 BindingSource Bsource = new BindingSource();
-                Bsource.DataSource = Dr;
+                DataTable Tabla = new DataTable();
+                Tabla.Load(Dr);
+                Bsource.DataSource = Tabla;
                 BSCatalogo = Bsource;
                 Dr.Close();
             }
