@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Planes_Estudio
+{
+    /// <summary>What the tests share: the window's controls, real message boxes, and data stored in MariaDB.</summary>
+    static class Prueba
+    {
+        /// <summary>
+        /// Runs the action while a timer of this thread closes each message box it opens, and
+        /// returns their captions in order.
+        /// </summary>
+        public static List<string> Mensajes(Action accion)
+        {
+            var titulos = new List<string>();
+            using (var reloj = new Timer { Interval = 50 })
+            {
+                reloj.Tick += delegate
+                {
+                    foreach (Form caja in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        titulos.Add(caja.Text);
+                        caja.Close();
+                    }
+                };
+                reloj.Start();
+                accion();
+            }
+            return titulos;
+        }
+
+        /// <summary>Runs the action and fails if it shows any message box.</summary>
+        public static void SinMensajes(Action accion)
+        {
+            Assert.Empty(Mensajes(accion));
+        }
+
+        /// <summary>The window as Program creates it, shown, so that its Load handler has run.</summary>
+        public static frmPlanEstudios AbreVentana()
+        {
+            var ventana = new frmPlanEstudios(Program.DatosConexion);
+            SinMensajes(ventana.Show);
+            return ventana;
+        }
+
+        public static T Control<T>(this frmPlanEstudios ventana, string nombre)
+        {
+            return (T)typeof(frmPlanEstudios).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana);
+        }
+
+        public static string Texto(this frmPlanEstudios ventana, string nombre)
+        {
+            return ventana.Control<Control>(nombre).Text;
+        }
+
+        /// <summary>Runs a statement whose values are given as @p0, @p1 and so on.</summary>
+        public static void Ejecuta(string sentencia, params object[] valores)
+        {
+            using (var conexion = new SqlConnection(Program.DatosConexion))
+            using (var comando = new SqlCommand(sentencia, conexion))
+            {
+                for (int i = 0; i < valores.Length; i++)
+                    comando.Parameters.AddWithValue("@p" + i, valores[i]);
+                conexion.Open();
+                comando.ExecuteNonQuery();
+            }
+        }
+
+        public static void GuardaCarrera(string clave, string nombre)
+        {
+            Ejecuta("insert into Carreras (clave_carrera, Nombrecarrera) values (@p0, @p1)", clave, nombre);
+        }
+    }
+}
