@@ -436,6 +436,8 @@ namespace Planes_Estudio
                     Creditos_OptativosCursar = Convert.ToInt32(Dr["CreditosOptativosCursar"]);
                     RegusxMateria = Convert.ToInt32(Dr["Regularizacion_materia"]);
                     RegusxPlan = Convert.ToInt32(Dr["Regularizaciones_plan"]);
+                    TotalSinodales = Convert.ToInt32(Dr["total_sinodales"]);
+                    NombreAEspecializacion = Dr["nombre_area_especializacion"].ToString();
                     return true;
                 }
                 else

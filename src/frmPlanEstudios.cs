@@ -192,9 +192,7 @@ namespace Planes_Estudio
             txtNivelesLargos.Text = DatosPlanesEstudio.NivelesLargos;
             txtNivelesRomanos.Text = DatosPlanesEstudio.NivelesRomanos.ToString();
             txtTotalCreditos.Text = DatosPlanesEstudio.Creditos.ToString();
-            // Both credit boxes read the same Creditos property, so obligatory credits always show
-            // the total.
-            txtCreditosObligatorios.Text = DatosPlanesEstudio.Creditos.ToString();
+            txtCreditosObligatorios.Text = DatosPlanesEstudio.Creditos_Obligatorios.ToString();
             txtCreditosOptativos.Text = DatosPlanesEstudio.CreditosOptativos.ToString();
             txtCreditosOptativosCursar.Text = DatosPlanesEstudio.Creditos_OptativosCursar.ToString();
             txtRegusMateria.Text = DatosPlanesEstudio.RegusxMateria.ToString();

@@ -60,6 +60,19 @@ namespace Planes_Estudio
             return ventana.Control<Control>(nombre).Text;
         }
 
+        /// <summary>
+        /// Picks the item shown as the text, as a user does from the list. One already shown is
+        /// picked after another, since setting the same index again raises no event.
+        /// </summary>
+        public static void Elige(this ComboBox combo, string texto)
+        {
+            int indice = combo.FindStringExact(texto);
+            Assert.True(indice >= 0, texto + " no está en la lista");
+            if (combo.SelectedIndex == indice)
+                combo.SelectedIndex = indice == 0 ? 1 : 0;
+            combo.SelectedIndex = indice;
+        }
+
         /// <summary>Runs a statement whose values are given as @p0, @p1 and so on.</summary>
         public static void Ejecuta(string sentencia, params object[] valores)
         {
@@ -76,6 +89,13 @@ namespace Planes_Estudio
         public static void GuardaCarrera(string clave, string nombre)
         {
             Ejecuta("insert into Carreras (clave_carrera, Nombrecarrera) values (@p0, @p1)", clave, nombre);
+        }
+
+        /// <summary>Stores a plan with every column given, in the table's order after the career.</summary>
+        public static void GuardaPlan(string carrera, params object[] columnas)
+        {
+            Ejecuta("insert into PlanesEstudio values (@p0" + string.Concat(columnas.Select((c, i) => ", @p" + (i + 1))) + ")",
+                new object[] { carrera }.Concat(columnas).ToArray());
         }
     }
 }
