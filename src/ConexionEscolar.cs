@@ -772,6 +772,59 @@ namespace Planes_Estudio
             return Mensaje;
         }
         /// <summary>
+        /// Inserts the career held in the Carrera_* and related properties and returns a message the
+        /// same way InsertarMateria does.
+        /// </summary>
+        public string InsertarCarrera()
+        {
+            string Mensaje = "Se ha insertado correctamente la carrera";
+            try
+            {
+                SqlCommand Insercioncomand = new SqlCommand("Insert into Carreras (clave_carrera,Nombrecarrera,NombreAbreviado,GradoCarrera,TitFemenino,TitMasculino,ClaveSep911)" +
+                                                        "values(@Carrera_Clave,@Nombre_Carrera,@Nombre_Corto_Carrera,@Grado_Academico_Carrera,@Titulo_Carrera_Femenino,@Titulo_Carrera_Masculino,@Clave_Carrera_Sep911)", EscolarConexion);
+                ParametrosCarrera(Insercioncomand);
+                Insercioncomand.ExecuteNonQuery();
+            }
+            catch (Exception Er)
+            {
+                Mensaje = "No se ha insertado el registro, debido al siguiente error: " + Er.ToString();
+            }
+            return Mensaje;
+        }
+        /// <summary>
+        /// Updates the career held in the same properties through ActualizaCarrera. Success and
+        /// failure are both reported here, as ModificarMateria does.
+        /// </summary>
+        public void ModificarCarrera()
+        {
+            try
+            {
+                SqlCommand Consultacomand = new SqlCommand("ActualizaCarrera", EscolarConexion);
+                Consultacomand.CommandType = CommandType.StoredProcedure;
+                ParametrosCarrera(Consultacomand);
+                Consultacomand.ExecuteNonQuery();
+                MessageBox.Show("La información se ha modificado correctamente: ", "Modificación de datos de carreras", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception Er)
+            {
+                MessageBox.Show("No se puede modificar la información debido a un error: " + Er.ToString(), "Error al modificar la información", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        /// <summary>
+        /// The career's seven fields, each under the name of its property, for the insert and the
+        /// procedure alike.
+        /// </summary>
+        void ParametrosCarrera(SqlCommand Comando)
+        {
+            Comando.Parameters.AddWithValue("@Carrera_Clave", Carrera_Clave);
+            Comando.Parameters.AddWithValue("@Nombre_Carrera", Nombre_Carrera);
+            Comando.Parameters.AddWithValue("@Nombre_Corto_Carrera", Nombre_Corto_Carrera);
+            Comando.Parameters.AddWithValue("@Grado_Academico_Carrera", Grado_Academico_Carrera);
+            Comando.Parameters.AddWithValue("@Titulo_Carrera_Femenino", Titulo_Carrera_Femenino);
+            Comando.Parameters.AddWithValue("@Titulo_Carrera_Masculino", Titulo_Carrera_Masculino);
+            Comando.Parameters.AddWithValue("@Clave_Carrera_Sep911", Clave_Carrera_Sep911);
+        }
+        /// <summary>
         /// Inserts a subject's entry in a career's plan and returns a message the same way
         /// InsertarMateria does. BuscarMateriaPlan is the method that checks for an existing entry.
         /// </summary>

@@ -209,7 +209,8 @@ namespace Planes_Estudio
 
         /// <summary>
         /// Works as a two-state button: its own Text decides which action runs. The strings in the
-        /// cases must match the Text values assigned here and in btnModifcarCarrera_Click exactly.
+        /// cases must match the Text values assigned in EdicionCarrera and btnModifcarCarrera_Click
+        /// exactly.
         /// </summary>
         private void btnNuevaCarrera_Click(object sender, EventArgs e)
         {
@@ -217,24 +218,50 @@ namespace Planes_Estudio
             switch (Botom.Text)
             {
                 case "Nueva Carrera":
-                    lblPlanEstudios.Visible = false;
-                    cboPlanEstudios.Visible = false;
-                    // The career combo is disabled so that its selection handler cannot overwrite
-                    // the fields being typed in.
-                    cboCarreras.Enabled = false;
                     LimpiaTextBoxCarrera();
-                    btnModifcarCarrera.Text = "Cancelar Carrera";
-                    btnModifcarCarrera.Visible = true;
-                    btnNuevoPlan.Visible = false;
-                    btnModificarPlan.Visible = false;
-                    gbCarrera.Visible = true;
-                    HabilitaTextBox();
-                    gpPlanEstudios.Visible = false;
-                    btnNuevaCarrera.Text = "Guardar Carrera";
+                    EdicionCarrera();
                     break;
                 case "Guardar Carrera":
+                    DatosPlanesEstudio.Carrera_Clave = txtClaveCarrera.Text;
+                    DatosPlanesEstudio.Nombre_Carrera = txtNombreCarrera.Text;
+                    DatosPlanesEstudio.Nombre_Corto_Carrera = txtNombreCarreraCorto.Text;
+                    DatosPlanesEstudio.Grado_Academico_Carrera = txtGradoEstudios.Text;
+                    DatosPlanesEstudio.Clave_Carrera_Sep911 = txtClaveSep911.Text;
+                    DatosPlanesEstudio.Titulo_Carrera_Femenino = txtTituloFemenino.Text;
+                    DatosPlanesEstudio.Titulo_Carrera_Masculino = txtTituloMasculino.Text;
+                    DatosPlanesEstudio.Conectar(DatosConexion);
+                    // "Modificar" leaves the shown career's key read-only; a typed key is a new career.
+                    if (txtClaveCarrera.ReadOnly)
+                        DatosPlanesEstudio.ModificarCarrera();
+                    else
+                        MessageBox.Show(DatosPlanesEstudio.InsertarCarrera(), "Guardando carrera", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DatosPlanesEstudio.Desconectar();
+                    btnModifcarCarrera_Click(btnModifcarCarrera, e);
+                    // Loads the career list again, so that it holds the new or changed name.
+                    frmPlanEstudios_Load(this, e);
                     break;
             }
+        }
+
+        /// <summary>
+        /// The entry state that "Nueva Carrera" and "Modificar" share: the career fields editable and
+        /// the plan controls hidden.
+        /// </summary>
+        private void EdicionCarrera()
+        {
+            lblPlanEstudios.Visible = false;
+            cboPlanEstudios.Visible = false;
+            // The career combo is disabled so that its selection handler cannot overwrite
+            // the fields being typed in.
+            cboCarreras.Enabled = false;
+            btnModifcarCarrera.Text = "Cancelar Carrera";
+            btnModifcarCarrera.Visible = true;
+            btnNuevoPlan.Visible = false;
+            btnModificarPlan.Visible = false;
+            gbCarrera.Visible = true;
+            HabilitaTextBox();
+            gpPlanEstudios.Visible = false;
+            btnNuevaCarrera.Text = "Guardar Carrera";
         }
 
         /// <summary>
@@ -258,6 +285,8 @@ namespace Planes_Estudio
                     btnModifcarCarrera.Visible = false;
                     break;
                 case "Modificar":
+                    EdicionCarrera();
+                    txtClaveCarrera.ReadOnly = true;
                     break;
             }
         }

@@ -60,6 +60,23 @@ namespace Planes_Estudio
             return ventana.Control<Control>(nombre).Text;
         }
 
+        /// <summary>Clicks the button and returns the captions of the message boxes it showed.</summary>
+        public static List<string> Pulsa(this frmPlanEstudios ventana, string boton)
+        {
+            return Mensajes(ventana.Control<Button>(boton).PerformClick);
+        }
+
+        /// <summary>Types each text into the text box named before it.</summary>
+        public static void Escribe(this frmPlanEstudios ventana, params string[] nombresYTextos)
+        {
+            for (int i = 0; i < nombresYTextos.Length; i += 2)
+            {
+                TextBox caja = ventana.Control<TextBox>(nombresYTextos[i]);
+                Assert.False(caja.ReadOnly, nombresYTextos[i] + " es de solo lectura");
+                caja.Text = nombresYTextos[i + 1];
+            }
+        }
+
         /// <summary>
         /// Picks the item shown as the text, as a user does from the list. One already shown is
         /// picked after another, since setting the same index again raises no event.

@@ -1,0 +1,87 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Planes_Estudio
+{
+    public class CarreraPruebas
+    {
+        static readonly string[] Campos = { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios",
+            "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" };
+
+        static string[] Carreras(frmPlanEstudios ventana)
+        {
+            ComboBox combo = ventana.Control<ComboBox>("cboCarreras");
+            return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
+        }
+
+        [Fact]
+        public void NuevaCarreraGuardadaSeListaYSeLee()
+        {
+            Prueba.GuardaCarrera("NVA0", "Nueva cero");
+            using (frmPlanEstudios ventana = Prueba.AbreVentana())
+            {
+                Assert.Empty(ventana.Pulsa("btnNuevaCarrera"));
+                Assert.Equal("Cancelar Carrera", ventana.Texto("btnModifcarCarrera"));
+                string[] valores = { "NVA1", "Nueva uno", "Nva", "Maestría", "911N", "Maestra", "Maestro" };
+                ventana.Escribe(Campos.Zip(valores, (c, v) => new[] { c, v }).SelectMany(p => p).ToArray());
+                Assert.Equal(new[] { "Guardando carrera" }, ventana.Pulsa("btnNuevaCarrera"));
+                Assert.Equal("Nueva Carrera", ventana.Texto("btnNuevaCarrera"));
+                Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
+                Assert.Contains("Nueva uno", Carreras(ventana));
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Nueva uno"));
+                Assert.Equal(valores, Campos.Select(ventana.Texto));
+            }
+        }
+
+        [Fact]
+        public void CarreraModificadaGuardaSusNuevosValores()
+        {
+            Prueba.GuardaCarrera("MOD0", "Modificar cero");
+            Prueba.GuardaCarrera("MOD1", "Modificar uno");
+            using (frmPlanEstudios ventana = Prueba.AbreVentana())
+            {
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Modificar uno"));
+                Assert.Empty(ventana.Pulsa("btnModifcarCarrera"));
+                Assert.True(ventana.Control<TextBox>("txtClaveCarrera").ReadOnly);
+                Assert.Equal("Modificar uno", ventana.Texto("txtNombreCarrera"));
+                ventana.Escribe("txtNombreCarrera", "Modificada uno", "txtGradoEstudios", "Doctorado");
+                Assert.Equal(new[] { "Modificación de datos de carreras" }, ventana.Pulsa("btnNuevaCarrera"));
+                Assert.DoesNotContain("Modificar uno", Carreras(ventana));
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Modificada uno"));
+                Assert.Equal(new[] { "MOD1", "Modificada uno", "Doctorado" }, new[] { "txtClaveCarrera", "txtNombreCarrera", "txtGradoEstudios" }.Select(ventana.Texto));
+            }
+        }
+
+        [Fact]
+        public void CarreraConClaveRepetidaMuestraElErrorYNoSeGuarda()
+        {
+            Prueba.GuardaCarrera("REP", "Repetida");
+            using (frmPlanEstudios ventana = Prueba.AbreVentana())
+            {
+                ventana.Pulsa("btnNuevaCarrera");
+                ventana.Escribe("txtClaveCarrera", "REP", "txtNombreCarrera", "Repetida otra vez");
+                Assert.Equal(new[] { "Guardando carrera" }, ventana.Pulsa("btnNuevaCarrera"));
+                string[] carreras = Carreras(ventana);
+                Assert.Contains("Repetida", carreras);
+                Assert.DoesNotContain("Repetida otra vez", carreras);
+            }
+        }
+
+        [Fact]
+        public void CancelarCarreraVuelveAlEstadoInicial()
+        {
+            Prueba.GuardaCarrera("CAN", "Cancelada");
+            using (frmPlanEstudios ventana = Prueba.AbreVentana())
+            {
+                ventana.Pulsa("btnNuevaCarrera");
+                ventana.Escribe("txtClaveCarrera", "CAN2", "txtNombreCarrera", "No guardada");
+                Assert.Empty(ventana.Pulsa("btnModifcarCarrera"));
+                Assert.Equal(new[] { "Nueva Carrera", "Modificar" }, new[] { "btnNuevaCarrera", "btnModifcarCarrera" }.Select(ventana.Texto));
+                Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
+                Assert.True(ventana.Control<TextBox>("txtClaveCarrera").ReadOnly);
+                Assert.DoesNotContain("No guardada", Carreras(ventana));
+            }
+        }
+    }
+}
