@@ -825,6 +825,75 @@ namespace Planes_Estudio
             Comando.Parameters.AddWithValue("@Clave_Carrera_Sep911", Clave_Carrera_Sep911);
         }
         /// <summary>
+        /// Inserts the career's plan held in the plan properties, with the key, total credits and
+        /// area of specialisation that those properties can't take here, and returns a message the same way InsertarMateria does.
+        /// </summary>
+        public string InsertarPlan(string Carrera, int ClavePlan, int TotalCreditos, string AreaEspecializacion)
+        {
+            string Mensaje = "Se ha insertado correctamente el plan de estudios";
+            try
+            {
+                SqlCommand Insercioncomand = new SqlCommand("Insert into PlanesEstudio (clave_carrera,clave_plan_estudios,descripcion,inicio_vigencia,fin_vigencia,fecha_aprobacion_hcdu," +
+                                                        "total_periodos,periodo_lectivo,orden_niveles,niveles_largos,niveles_num_romanos,TotalCreditos,CreditosObligatorios," +
+                                                        "CreditosOptativosTotal,CreditosOptativosCursar,Regularizacion_materia,Regularizaciones_plan,total_sinodales,nombre_area_especializacion)" +
+                                                        "values(@Carrera,@ClavePlan,@PlanDescripcion,@InicioVigencia,@FinVigencia,@FechaAprobacion," +
+                                                        "@TotalPeriodos,@TipoPeriodo,@OrdenNiveles,@NivelesLargos,@NivelesRomanos,@Creditos,@Creditos_Obligatorios," +
+                                                        "@CreditosOptativos,@Creditos_OptativosCursar,@RegusxMateria,@RegusxPlan,@TotalSinodales,@NombreAEspecializacion)", EscolarConexion);
+                ParametrosPlan(Insercioncomand, Carrera, ClavePlan, TotalCreditos, AreaEspecializacion);
+                Insercioncomand.ExecuteNonQuery();
+            }
+            catch (Exception Er)
+            {
+                Mensaje = "No se ha insertado el registro, debido al siguiente error: " + Er.ToString();
+            }
+            return Mensaje;
+        }
+        /// <summary>
+        /// Updates the career's plan with the same values through ActualizaPlanEstudios. Success and
+        /// failure are both reported here, as ModificarMateria does.
+        /// </summary>
+        public void ModificarPlan(string Carrera, int ClavePlan, int TotalCreditos, string AreaEspecializacion)
+        {
+            try
+            {
+                SqlCommand Consultacomand = new SqlCommand("ActualizaPlanEstudios", EscolarConexion);
+                Consultacomand.CommandType = CommandType.StoredProcedure;
+                ParametrosPlan(Consultacomand, Carrera, ClavePlan, TotalCreditos, AreaEspecializacion);
+                Consultacomand.ExecuteNonQuery();
+                MessageBox.Show("La información se ha modificado correctamente: ", "Modificación de datos de planes de estudio", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception Er)
+            {
+                MessageBox.Show("No se puede modificar la información debido a un error: " + Er.ToString(), "Error al modificar la información", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        /// <summary>
+        /// The plan's fields: the arguments, then the plan properties under their own names, for the
+        /// insert and the procedure alike.
+        /// </summary>
+        void ParametrosPlan(SqlCommand Comando, string Carrera, int ClavePlan, int TotalCreditos, string AreaEspecializacion)
+        {
+            Comando.Parameters.AddWithValue("@Carrera", Carrera);
+            Comando.Parameters.AddWithValue("@ClavePlan", ClavePlan);
+            Comando.Parameters.AddWithValue("@Creditos", TotalCreditos);
+            Comando.Parameters.AddWithValue("@PlanDescripcion", PlanDescripcion);
+            Comando.Parameters.AddWithValue("@InicioVigencia", InicioVigencia);
+            Comando.Parameters.AddWithValue("@FinVigencia", FinVigencia);
+            Comando.Parameters.AddWithValue("@FechaAprobacion", FechaAprobacion);
+            Comando.Parameters.AddWithValue("@TotalPeriodos", TotalPeriodos);
+            Comando.Parameters.AddWithValue("@TipoPeriodo", TipoPeriodo);
+            Comando.Parameters.AddWithValue("@OrdenNiveles", OrdenNiveles);
+            Comando.Parameters.AddWithValue("@NivelesLargos", NivelesLargos);
+            Comando.Parameters.AddWithValue("@NivelesRomanos", NivelesRomanos);
+            Comando.Parameters.AddWithValue("@Creditos_Obligatorios", Creditos_Obligatorios);
+            Comando.Parameters.AddWithValue("@CreditosOptativos", CreditosOptativos);
+            Comando.Parameters.AddWithValue("@Creditos_OptativosCursar", Creditos_OptativosCursar);
+            Comando.Parameters.AddWithValue("@RegusxMateria", RegusxMateria);
+            Comando.Parameters.AddWithValue("@RegusxPlan", RegusxPlan);
+            Comando.Parameters.AddWithValue("@TotalSinodales", TotalSinodales);
+            Comando.Parameters.AddWithValue("@NombreAEspecializacion", AreaEspecializacion);
+        }
+        /// <summary>
         /// Inserts a subject's entry in a career's plan and returns a message the same way
         /// InsertarMateria does. BuscarMateriaPlan is the method that checks for an existing entry.
         /// </summary>

@@ -624,6 +624,7 @@ namespace Planes_Estudio
             this.btnNuevoPlan.TabIndex = 2;
             this.btnNuevoPlan.Text = "Nuevo Plan de Estudios";
             this.btnNuevoPlan.UseVisualStyleBackColor = false;
+            this.btnNuevoPlan.Click += new System.EventHandler(this.btnNuevoPlan_Click);
             // 
             // btnModifcarCarrera
             // 
@@ -647,6 +648,7 @@ namespace Planes_Estudio
             this.btnModificarPlan.TabIndex = 2;
             this.btnModificarPlan.Text = "Modificar";
             this.btnModificarPlan.UseVisualStyleBackColor = false;
+            this.btnModificarPlan.Click += new System.EventHandler(this.btnModificarPlan_Click);
             // 
             // frmPlanEstudios
             // 

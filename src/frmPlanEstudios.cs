@@ -134,6 +134,28 @@ namespace Planes_Estudio
             txtDescAreaEspecializacion.ReadOnly = true;
         }
 
+        private void HabilitaTextBoxPlan()
+        {
+            txtClavePlan.ReadOnly = false;
+            txtDescribePlan.ReadOnly = false;
+            txtInicioVigencia.ReadOnly = false;
+            txtFinVigencia.ReadOnly = false;
+            txtAprobacionPlan.ReadOnly = false;
+            txtTotalPeriodos.ReadOnly = false;
+            txtTipoPeriodo.ReadOnly = false;
+            txtOrdenNiveles.ReadOnly = false;
+            txtNivelesLargos.ReadOnly = false;
+            txtNivelesRomanos.ReadOnly = false;
+            txtTotalCreditos.ReadOnly = false;
+            txtCreditosObligatorios.ReadOnly = false;
+            txtCreditosOptativos.ReadOnly = false;
+            txtCreditosOptativosCursar.ReadOnly = false;
+            txtRegusMateria.ReadOnly = false;
+            txtRegusPlan.ReadOnly = false;
+            txtSindoales.ReadOnly = false;
+            txtDescAreaEspecializacion.ReadOnly = false;
+        }
+
         private void LimpiaTextBoxCarrera()
         {
             txtClaveCarrera.Text = string.Empty;
@@ -287,6 +309,100 @@ namespace Planes_Estudio
                 case "Modificar":
                     EdicionCarrera();
                     txtClaveCarrera.ReadOnly = true;
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The plan's two-state button, as btnNuevaCarrera is the career's: "Nuevo Plan de Estudios"
+        /// opens empty plan fields for the career in txtClaveCarrera, "Guardar Plan" stores them.
+        /// </summary>
+        private void btnNuevoPlan_Click(object sender, EventArgs e)
+        {
+            Button Botom = (Button)sender;
+            switch (Botom.Text)
+            {
+                case "Nuevo Plan de Estudios":
+                    LimpiaTexBoxPlan();
+                    EdicionPlan();
+                    break;
+                case "Guardar Plan":
+                    int ClavePlan, TotalCreditos;
+                    try
+                    {
+                        ClavePlan = Convert.ToInt32(txtClavePlan.Text);
+                        TotalCreditos = Convert.ToInt32(txtTotalCreditos.Text);
+                        DatosPlanesEstudio.TotalPeriodos = Convert.ToInt32(txtTotalPeriodos.Text);
+                        DatosPlanesEstudio.NivelesRomanos = Convert.ToByte(txtNivelesRomanos.Text);
+                        DatosPlanesEstudio.Creditos_Obligatorios = Convert.ToInt32(txtCreditosObligatorios.Text);
+                        DatosPlanesEstudio.CreditosOptativos = Convert.ToInt32(txtCreditosOptativos.Text);
+                        DatosPlanesEstudio.Creditos_OptativosCursar = Convert.ToInt32(txtCreditosOptativosCursar.Text);
+                        DatosPlanesEstudio.RegusxMateria = Convert.ToInt32(txtRegusMateria.Text);
+                        DatosPlanesEstudio.RegusxPlan = Convert.ToInt32(txtRegusPlan.Text);
+                        DatosPlanesEstudio.TotalSinodales = Convert.ToInt32(txtSindoales.Text);
+                    }
+                    catch (Exception Er)
+                    {
+                        // The entry stays open, so that the field can be corrected.
+                        MessageBox.Show("No se puede guardar el plan de estudios, debido al siguiente error: " + Er.ToString(), "Guardando plan de estudios", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        break;
+                    }
+                    DatosPlanesEstudio.PlanDescripcion = txtDescribePlan.Text;
+                    DatosPlanesEstudio.InicioVigencia = txtInicioVigencia.Text;
+                    DatosPlanesEstudio.FinVigencia = txtFinVigencia.Text;
+                    DatosPlanesEstudio.FechaAprobacion = txtAprobacionPlan.Text;
+                    DatosPlanesEstudio.TipoPeriodo = txtTipoPeriodo.Text;
+                    DatosPlanesEstudio.OrdenNiveles = txtOrdenNiveles.Text;
+                    DatosPlanesEstudio.NivelesLargos = txtNivelesLargos.Text;
+                    DatosPlanesEstudio.Conectar(DatosConexion);
+                    // "Modificar" leaves the shown plan's key read-only; a typed key is a new plan.
+                    if (txtClavePlan.ReadOnly)
+                        DatosPlanesEstudio.ModificarPlan(txtClaveCarrera.Text, ClavePlan, TotalCreditos, txtDescAreaEspecializacion.Text);
+                    else
+                        MessageBox.Show(DatosPlanesEstudio.InsertarPlan(txtClaveCarrera.Text, ClavePlan, TotalCreditos, txtDescAreaEspecializacion.Text), "Guardando plan de estudios", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    DatosPlanesEstudio.Desconectar();
+                    btnModificarPlan_Click(btnModificarPlan, e);
+                    // Chooses the career again, which loads its plan list again.
+                    cboCarreras_SelectedIndexChanged(cboCarreras, e);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The entry state that "Nuevo Plan de Estudios" and the plan's "Modificar" share.
+        /// </summary>
+        private void EdicionPlan()
+        {
+            gpPlanEstudios.Visible = true;
+            HabilitaTextBoxPlan();
+            // Both combos are disabled so that their selection handlers cannot overwrite the fields
+            // being typed in.
+            cboCarreras.Enabled = false;
+            cboPlanEstudios.Enabled = false;
+            btnNuevoPlan.Text = "Guardar Plan";
+            btnModificarPlan.Text = "Cancelar Plan";
+            btnNuevoPlan.Visible = true;
+            btnModificarPlan.Visible = true;
+        }
+
+        /// <summary>
+        /// Shares its state with btnNuevoPlan, as btnModifcarCarrera does with btnNuevaCarrera.
+        /// </summary>
+        private void btnModificarPlan_Click(object sender, EventArgs e)
+        {
+            Button Botom = (Button)sender;
+            switch (Botom.Text)
+            {
+                case "Modificar":
+                    EdicionPlan();
+                    txtClavePlan.ReadOnly = true;
+                    break;
+                case "Cancelar Plan":
+                    DeshabilitaTextBoxPlan();
+                    cboCarreras.Enabled = true;
+                    cboPlanEstudios.Enabled = true;
+                    btnNuevoPlan.Text = "Nuevo Plan de Estudios";
+                    btnModificarPlan.Text = "Modificar";
                     break;
             }
         }

@@ -6,12 +6,12 @@ namespace Planes_Estudio
 {
     public class VentanaPruebas
     {
-        static readonly string[] CamposPlan = { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia",
+        internal static readonly string[] CamposPlan = { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia",
             "txtAprobacionPlan", "txtTotalPeriodos", "txtTipoPeriodo", "txtOrdenNiveles", "txtNivelesLargos",
             "txtNivelesRomanos", "txtTotalCreditos", "txtCreditosObligatorios", "txtCreditosOptativos",
             "txtCreditosOptativosCursar", "txtRegusMateria", "txtRegusPlan", "txtSindoales", "txtDescAreaEspecializacion" };
 
-        static string[] Lista(ComboBox combo)
+        internal static string[] Lista(ComboBox combo)
         {
             return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
         }

@@ -1,0 +1,81 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Planes_Estudio
+{
+    public class PlanPruebas
+    {
+        static readonly object[] Plan = { "Plan", "2000-08-01", "2009-07-31", "2000-05-15", 10, "Semestre", "Ascendente", "Semestres", 0, 450, 400, 50, 25, 2, 8, 3, "Ninguna" };
+
+        /// <summary>A window with the career chosen, whose plan 1 is stored.</summary>
+        static frmPlanEstudios ConCarrera(string clave)
+        {
+            Prueba.GuardaCarrera(clave, "Carrera " + clave);
+            Prueba.GuardaCarrera(clave + "0", "Carrera " + clave + "0");
+            Prueba.GuardaPlan(clave, new object[] { 1 }.Concat(Plan).ToArray());
+            frmPlanEstudios ventana = Prueba.AbreVentana();
+            Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Carrera " + clave));
+            return ventana;
+        }
+
+        static void EscribePlan(frmPlanEstudios ventana, string[] valores)
+        {
+            ventana.Escribe(VentanaPruebas.CamposPlan.Zip(valores, (c, v) => new[] { c, v }).Where(p => p[1] != null).SelectMany(p => p).ToArray());
+        }
+
+        [Fact]
+        public void NuevoPlanGuardadoSeListaYSeLee()
+        {
+            using (frmPlanEstudios ventana = ConCarrera("NPL"))
+            {
+                Assert.Empty(ventana.Pulsa("btnNuevoPlan"));
+                Assert.All(VentanaPruebas.CamposPlan.Select(ventana.Texto), Assert.Empty);
+                Assert.False(ventana.Control<ComboBox>("cboCarreras").Enabled);
+                string[] valores = { "4", "Plan cuatro", "2024-08-01", "2030-07-31", "2024-05-15", "8", "Trimestre", "Descendente", "Trimestres", "1", "380", "300", "80", "40", "4", "12", "5", "Datos" };
+                EscribePlan(ventana, valores);
+                Assert.Equal(new[] { "Guardando plan de estudios" }, ventana.Pulsa("btnNuevoPlan"));
+                Assert.Equal(new[] { "Nuevo Plan de Estudios", "Modificar" }, new[] { "btnNuevoPlan", "btnModificarPlan" }.Select(ventana.Texto));
+                Assert.Equal(new[] { "1", "4" }, VentanaPruebas.Lista(ventana.Control<ComboBox>("cboPlanEstudios")));
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("4"));
+                Assert.Equal(valores, VentanaPruebas.CamposPlan.Select(ventana.Texto));
+            }
+        }
+
+        [Fact]
+        public void PlanModificadoGuardaSusNuevosValores()
+        {
+            Prueba.GuardaPlan("MPL", new object[] { 2 }.Concat(Plan).ToArray());
+            using (frmPlanEstudios ventana = ConCarrera("MPL"))
+            {
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("2"));
+                Assert.Empty(ventana.Pulsa("btnModificarPlan"));
+                Assert.True(ventana.Control<TextBox>("txtClavePlan").ReadOnly);
+                Assert.Equal("Cancelar Plan", ventana.Texto("btnModificarPlan"));
+                EscribePlan(ventana, new[] { null, "Plan dos cambiado", "2001-01-01", null, null, null, null, null, null, null, "460", "410", null, null, null, null, "4", "Redes" });
+                Assert.Equal(new[] { "Modificación de datos de planes de estudio" }, ventana.Pulsa("btnNuevoPlan"));
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("2"));
+                Assert.Equal(new[] { "2", "Plan dos cambiado", "2001-01-01", "2009-07-31", "460", "410", "4", "Redes" },
+                    new[] { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia", "txtTotalCreditos", "txtCreditosObligatorios", "txtSindoales", "txtDescAreaEspecializacion" }.Select(ventana.Texto));
+                Assert.True(ventana.Control<TextBox>("txtDescribePlan").ReadOnly);
+            }
+        }
+
+        [Fact]
+        public void CampoNumericoConTextoSeAvisaYNoSeGuarda()
+        {
+            using (frmPlanEstudios ventana = ConCarrera("TPL"))
+            {
+                ventana.Pulsa("btnNuevoPlan");
+                EscribePlan(ventana, new[] { "5", "Plan cinco", "2024-08-01", "2030-07-31", "2024-05-15", "ocho", "Semestre", "Ascendente", "Semestres", "0", "400", "300", "100", "50", "1", "6", "3", "Redes" });
+                Assert.Equal(new[] { "Guardando plan de estudios" }, ventana.Pulsa("btnNuevoPlan"));
+                Assert.Equal("Guardar Plan", ventana.Texto("btnNuevoPlan"));
+                Assert.False(ventana.Control<TextBox>("txtTotalPeriodos").ReadOnly);
+                var datos = new ConexionEscolar();
+                datos.Conectar(Program.DatosConexion);
+                Assert.False(datos.Busca_Datos_Plan_Estudios("TPL", 5));
+                datos.Desconectar();
+            }
+        }
+    }
+}
