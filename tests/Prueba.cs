@@ -42,6 +42,22 @@ namespace Planes_Estudio
             Assert.Empty(Mensajes(accion));
         }
 
+        /// <summary>Runs the call, fails if it shows a message box, and returns its result.</summary>
+        public static T Sin<T>(Func<T> llamada)
+        {
+            T resultado = default(T);
+            SinMensajes(() => resultado = llamada());
+            return resultado;
+        }
+
+        /// <summary>Runs the call, fails unless it shows just the box of that caption, and returns its result.</summary>
+        public static T Con<T>(string titulo, Func<T> llamada)
+        {
+            T resultado = default(T);
+            Assert.Equal(new[] { titulo }, Mensajes(() => resultado = llamada()));
+            return resultado;
+        }
+
         /// <summary>The window as Program creates it, shown, so that its Load handler has run.</summary>
         public static frmPlanEstudios AbreVentana()
         {
