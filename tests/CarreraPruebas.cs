@@ -9,12 +9,6 @@ namespace Planes_Estudio
         static readonly string[] Campos = { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios",
             "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" };
 
-        static string[] Carreras(frmPlanEstudios ventana)
-        {
-            ComboBox combo = ventana.Control<ComboBox>("cboCarreras");
-            return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
-        }
-
         [Fact]
         public void NuevaCarreraGuardadaSeListaYSeLee()
         {
@@ -24,11 +18,11 @@ namespace Planes_Estudio
                 Assert.Empty(ventana.Pulsa("btnNuevaCarrera"));
                 Assert.Equal("Cancelar Carrera", ventana.Texto("btnModifcarCarrera"));
                 string[] valores = { "NVA1", "Nueva uno", "Nva", "Maestría", "911N", "Maestra", "Maestro" };
-                ventana.Escribe(Campos.Zip(valores, (c, v) => new[] { c, v }).SelectMany(p => p).ToArray());
+                ventana.Escribe(Campos, valores);
                 Assert.Equal(new[] { "Guardando carrera" }, ventana.Pulsa("btnNuevaCarrera"));
                 Assert.Equal("Nueva Carrera", ventana.Texto("btnNuevaCarrera"));
                 Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
-                Assert.Contains("Nueva uno", Carreras(ventana));
+                Assert.Contains("Nueva uno", ventana.Lista("cboCarreras"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Nueva uno"));
                 Assert.Equal(valores, Campos.Select(ventana.Texto));
             }
@@ -45,9 +39,9 @@ namespace Planes_Estudio
                 Assert.Empty(ventana.Pulsa("btnModifcarCarrera"));
                 Assert.True(ventana.Control<TextBox>("txtClaveCarrera").ReadOnly);
                 Assert.Equal("Modificar uno", ventana.Texto("txtNombreCarrera"));
-                ventana.Escribe("txtNombreCarrera", "Modificada uno", "txtGradoEstudios", "Doctorado");
+                ventana.Escribe(new[] { "txtNombreCarrera", "txtGradoEstudios" }, new[] { "Modificada uno", "Doctorado" });
                 Assert.Equal(new[] { "Modificación de datos de carreras" }, ventana.Pulsa("btnNuevaCarrera"));
-                Assert.DoesNotContain("Modificar uno", Carreras(ventana));
+                Assert.DoesNotContain("Modificar uno", ventana.Lista("cboCarreras"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Modificada uno"));
                 Assert.Equal(new[] { "MOD1", "Modificada uno", "Doctorado" }, new[] { "txtClaveCarrera", "txtNombreCarrera", "txtGradoEstudios" }.Select(ventana.Texto));
             }
@@ -60,9 +54,9 @@ namespace Planes_Estudio
             using (frmPlanEstudios ventana = Prueba.AbreVentana())
             {
                 ventana.Pulsa("btnNuevaCarrera");
-                ventana.Escribe("txtClaveCarrera", "REP", "txtNombreCarrera", "Repetida otra vez");
+                ventana.Escribe(new[] { "txtClaveCarrera", "txtNombreCarrera" }, new[] { "REP", "Repetida otra vez" });
                 Assert.Equal(new[] { "Guardando carrera" }, ventana.Pulsa("btnNuevaCarrera"));
-                string[] carreras = Carreras(ventana);
+                string[] carreras = ventana.Lista("cboCarreras");
                 Assert.Contains("Repetida", carreras);
                 Assert.DoesNotContain("Repetida otra vez", carreras);
             }
@@ -75,12 +69,12 @@ namespace Planes_Estudio
             using (frmPlanEstudios ventana = Prueba.AbreVentana())
             {
                 ventana.Pulsa("btnNuevaCarrera");
-                ventana.Escribe("txtClaveCarrera", "CAN2", "txtNombreCarrera", "No guardada");
+                ventana.Escribe(new[] { "txtClaveCarrera", "txtNombreCarrera" }, new[] { "CAN2", "No guardada" });
                 Assert.Empty(ventana.Pulsa("btnModifcarCarrera"));
                 Assert.Equal(new[] { "Nueva Carrera", "Modificar" }, new[] { "btnNuevaCarrera", "btnModifcarCarrera" }.Select(ventana.Texto));
                 Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
                 Assert.True(ventana.Control<TextBox>("txtClaveCarrera").ReadOnly);
-                Assert.DoesNotContain("No guardada", Carreras(ventana));
+                Assert.DoesNotContain("No guardada", ventana.Lista("cboCarreras"));
             }
         }
     }

@@ -19,26 +19,21 @@ namespace Planes_Estudio
             return ventana;
         }
 
-        static void EscribePlan(frmPlanEstudios ventana, string[] valores)
-        {
-            ventana.Escribe(VentanaPruebas.CamposPlan.Zip(valores, (c, v) => new[] { c, v }).Where(p => p[1] != null).SelectMany(p => p).ToArray());
-        }
-
         [Fact]
         public void NuevoPlanGuardadoSeListaYSeLee()
         {
             using (frmPlanEstudios ventana = ConCarrera("NPL"))
             {
                 Assert.Empty(ventana.Pulsa("btnNuevoPlan"));
-                Assert.All(VentanaPruebas.CamposPlan.Select(ventana.Texto), Assert.Empty);
+                Assert.All(Prueba.CamposPlan.Select(ventana.Texto), Assert.Empty);
                 Assert.False(ventana.Control<ComboBox>("cboCarreras").Enabled);
                 string[] valores = { "4", "Plan cuatro", "2024-08-01", "2030-07-31", "2024-05-15", "8", "Trimestre", "Descendente", "Trimestres", "1", "380", "300", "80", "40", "4", "12", "5", "Datos" };
-                EscribePlan(ventana, valores);
+                ventana.Escribe(Prueba.CamposPlan, valores);
                 Assert.Equal(new[] { "Guardando plan de estudios" }, ventana.Pulsa("btnNuevoPlan"));
                 Assert.Equal(new[] { "Nuevo Plan de Estudios", "Modificar" }, new[] { "btnNuevoPlan", "btnModificarPlan" }.Select(ventana.Texto));
-                Assert.Equal(new[] { "1", "4" }, VentanaPruebas.Lista(ventana.Control<ComboBox>("cboPlanEstudios")));
+                Assert.Equal(new[] { "1", "4" }, ventana.Lista("cboPlanEstudios"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("4"));
-                Assert.Equal(valores, VentanaPruebas.CamposPlan.Select(ventana.Texto));
+                Assert.Equal(valores, Prueba.CamposPlan.Select(ventana.Texto));
             }
         }
 
@@ -52,7 +47,7 @@ namespace Planes_Estudio
                 Assert.Empty(ventana.Pulsa("btnModificarPlan"));
                 Assert.True(ventana.Control<TextBox>("txtClavePlan").ReadOnly);
                 Assert.Equal("Cancelar Plan", ventana.Texto("btnModificarPlan"));
-                EscribePlan(ventana, new[] { null, "Plan dos cambiado", "2001-01-01", null, null, null, null, null, null, null, "460", "410", null, null, null, null, "4", "Redes" });
+                ventana.Escribe(Prueba.CamposPlan, new[] { null, "Plan dos cambiado", "2001-01-01", null, null, null, null, null, null, null, "460", "410", null, null, null, null, "4", "Redes" });
                 Assert.Equal(new[] { "Modificación de datos de planes de estudio" }, ventana.Pulsa("btnNuevoPlan"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("2"));
                 Assert.Equal(new[] { "2", "Plan dos cambiado", "2001-01-01", "2009-07-31", "460", "410", "4", "Redes" },
@@ -67,7 +62,7 @@ namespace Planes_Estudio
             using (frmPlanEstudios ventana = ConCarrera("TPL"))
             {
                 ventana.Pulsa("btnNuevoPlan");
-                EscribePlan(ventana, new[] { "5", "Plan cinco", "2024-08-01", "2030-07-31", "2024-05-15", "ocho", "Semestre", "Ascendente", "Semestres", "0", "400", "300", "100", "50", "1", "6", "3", "Redes" });
+                ventana.Escribe(Prueba.CamposPlan, new[] { "5", "Plan cinco", "2024-08-01", "2030-07-31", "2024-05-15", "ocho", "Semestre", "Ascendente", "Semestres", "0", "400", "300", "100", "50", "1", "6", "3", "Redes" });
                 Assert.Equal(new[] { "Guardando plan de estudios" }, ventana.Pulsa("btnNuevoPlan"));
                 Assert.Equal("Guardar Plan", ventana.Texto("btnNuevoPlan"));
                 Assert.False(ventana.Control<TextBox>("txtTotalPeriodos").ReadOnly);

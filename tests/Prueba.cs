@@ -13,6 +13,11 @@ namespace Planes_Estudio
     /// <summary>What the tests share: the window's controls, real message boxes, and data stored in MariaDB.</summary>
     static class Prueba
     {
+        public static readonly string[] CamposPlan = { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia",
+            "txtAprobacionPlan", "txtTotalPeriodos", "txtTipoPeriodo", "txtOrdenNiveles", "txtNivelesLargos",
+            "txtNivelesRomanos", "txtTotalCreditos", "txtCreditosObligatorios", "txtCreditosOptativos",
+            "txtCreditosOptativosCursar", "txtRegusMateria", "txtRegusPlan", "txtSindoales", "txtDescAreaEspecializacion" };
+
         /// <summary>
         /// Runs the action while a timer of this thread closes each message box it opens, and
         /// returns their captions in order.
@@ -82,15 +87,24 @@ namespace Planes_Estudio
             return Mensajes(ventana.Control<Button>(boton).PerformClick);
         }
 
-        /// <summary>Types each text into the text box named before it.</summary>
-        public static void Escribe(this frmPlanEstudios ventana, params string[] nombresYTextos)
+        /// <summary>Types each text into the text box of the same place in the names; a null text is left out.</summary>
+        public static void Escribe(this frmPlanEstudios ventana, string[] nombres, string[] textos)
         {
-            for (int i = 0; i < nombresYTextos.Length; i += 2)
+            for (int i = 0; i < nombres.Length; i++)
             {
-                TextBox caja = ventana.Control<TextBox>(nombresYTextos[i]);
-                Assert.False(caja.ReadOnly, nombresYTextos[i] + " es de solo lectura");
-                caja.Text = nombresYTextos[i + 1];
+                if (textos[i] == null)
+                    continue;
+                TextBox caja = ventana.Control<TextBox>(nombres[i]);
+                Assert.False(caja.ReadOnly, nombres[i] + " es de solo lectura");
+                caja.Text = textos[i];
             }
+        }
+
+        /// <summary>The texts that the combo lists.</summary>
+        public static string[] Lista(this frmPlanEstudios ventana, string combo)
+        {
+            ComboBox lista = ventana.Control<ComboBox>(combo);
+            return lista.Items.Cast<object>().Select(lista.GetItemText).ToArray();
         }
 
         /// <summary>

@@ -6,16 +6,6 @@ namespace Planes_Estudio
 {
     public class VentanaPruebas
     {
-        internal static readonly string[] CamposPlan = { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia",
-            "txtAprobacionPlan", "txtTotalPeriodos", "txtTipoPeriodo", "txtOrdenNiveles", "txtNivelesLargos",
-            "txtNivelesRomanos", "txtTotalCreditos", "txtCreditosObligatorios", "txtCreditosOptativos",
-            "txtCreditosOptativosCursar", "txtRegusMateria", "txtRegusPlan", "txtSindoales", "txtDescAreaEspecializacion" };
-
-        internal static string[] Lista(ComboBox combo)
-        {
-            return combo.Items.Cast<object>().Select(combo.GetItemText).ToArray();
-        }
-
         [Fact]
         public void AlAbrirListaLasCarreras()
         {
@@ -23,7 +13,7 @@ namespace Planes_Estudio
             Prueba.GuardaCarrera("INI2", "Inicio Dos");
             using (frmPlanEstudios ventana = Prueba.AbreVentana())
             {
-                string[] nombres = Lista(ventana.Control<ComboBox>("cboCarreras"));
+                string[] nombres = ventana.Lista("cboCarreras");
                 Assert.Contains("Inicio Uno", nombres);
                 Assert.Contains("Inicio Dos", nombres);
             }
@@ -45,7 +35,7 @@ namespace Planes_Estudio
                     Prueba.SinMensajes(() => carreras.Elige("Elige " + letra));
                     Assert.Equal(new[] { "ELI" + letra, "Elige " + letra, "El" + letra, "Grado " + letra, "911" + letra, "Licenciada " + letra, "Licenciado " + letra },
                         new[] { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios", "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" }.Select(ventana.Texto));
-                    Assert.Equal(letra == "B" ? new[] { "3", "7" } : new string[0], Lista(ventana.Control<ComboBox>("cboPlanEstudios")));
+                    Assert.Equal(letra == "B" ? new[] { "3", "7" } : new string[0], ventana.Lista("cboPlanEstudios"));
                 }
             }
         }
@@ -63,7 +53,7 @@ namespace Planes_Estudio
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("2"));
                 Assert.True(ventana.Control<GroupBox>("gpPlanEstudios").Visible);
                 Assert.Equal(new[] { "2", "Plan dos", "2020-08-01", "2025-07-31", "2020-05-15", "9", "Semestre", "Ascendente", "Semestres", "1", "400", "350", "50", "20", "3", "10", "5", "Redes" },
-                    CamposPlan.Select(ventana.Texto));
+                    Prueba.CamposPlan.Select(ventana.Texto));
             }
         }
     }
