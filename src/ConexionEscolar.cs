@@ -869,7 +869,7 @@ namespace Planes_Estudio
         }
         /// <summary>
         /// The plan's fields: the arguments, then the plan properties under their own names, for the
-        /// insert and the procedure alike.
+        /// insert and the procedure alike. An empty date is sent as no date.
         /// </summary>
         void ParametrosPlan(SqlCommand Comando, string Carrera, int ClavePlan, int TotalCreditos, string AreaEspecializacion)
         {
@@ -877,9 +877,9 @@ namespace Planes_Estudio
             Comando.Parameters.AddWithValue("@ClavePlan", ClavePlan);
             Comando.Parameters.AddWithValue("@Creditos", TotalCreditos);
             Comando.Parameters.AddWithValue("@PlanDescripcion", PlanDescripcion);
-            Comando.Parameters.AddWithValue("@InicioVigencia", InicioVigencia);
-            Comando.Parameters.AddWithValue("@FinVigencia", FinVigencia);
-            Comando.Parameters.AddWithValue("@FechaAprobacion", FechaAprobacion);
+            Comando.Parameters.AddWithValue("@InicioVigencia", InicioVigencia == "" ? (object)DBNull.Value : InicioVigencia);
+            Comando.Parameters.AddWithValue("@FinVigencia", FinVigencia == "" ? (object)DBNull.Value : FinVigencia);
+            Comando.Parameters.AddWithValue("@FechaAprobacion", FechaAprobacion == "" ? (object)DBNull.Value : FechaAprobacion);
             Comando.Parameters.AddWithValue("@TotalPeriodos", TotalPeriodos);
             Comando.Parameters.AddWithValue("@TipoPeriodo", TipoPeriodo);
             Comando.Parameters.AddWithValue("@OrdenNiveles", OrdenNiveles);

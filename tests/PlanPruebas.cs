@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -6,7 +7,7 @@ namespace Planes_Estudio
 {
     public class PlanPruebas
     {
-        static readonly object[] Plan = { "Plan", "2000-08-01", "2009-07-31", "2000-05-15", 10, "Semestre", "Ascendente", "Semestres", 0, 450, 400, 50, 25, 2, 8, 3, "Ninguna" };
+        static readonly object[] Plan = { "Plan", "2000-08-01", DBNull.Value, "2000-05-15", 10, "Semestre", "Ascendente", "Semestres", 0, 450, 400, 50, 25, 2, 8, 3, "Ninguna" };
 
         /// <summary>A window with the career chosen, whose plan 1 is stored.</summary>
         static frmPlanEstudios ConCarrera(string clave)
@@ -27,7 +28,7 @@ namespace Planes_Estudio
                 Assert.Empty(ventana.Pulsa("btnNuevoPlan"));
                 Assert.All(Prueba.CamposPlan.Select(ventana.Texto), Assert.Empty);
                 Assert.False(ventana.Control<ComboBox>("cboCarreras").Enabled);
-                string[] valores = { "4", "Plan cuatro", "2024-08-01", "2030-07-31", "2024-05-15", "8", "Trimestre", "Descendente", "Trimestres", "1", "380", "300", "80", "40", "4", "12", "5", "Datos" };
+                string[] valores = { "4", "Plan cuatro", "2024-08-01", "", "2024-05-15", "8", "Trimestre", "Descendente", "Trimestres", "1", "380", "300", "80", "40", "4", "12", "5", "Datos" };
                 ventana.Escribe(Prueba.CamposPlan, valores);
                 Assert.Equal(new[] { "Guardando plan de estudios" }, ventana.Pulsa("btnNuevoPlan"));
                 Assert.Equal(new[] { "Nuevo Plan de Estudios", "Modificar" }, new[] { "btnNuevoPlan", "btnModificarPlan" }.Select(ventana.Texto));
@@ -50,7 +51,7 @@ namespace Planes_Estudio
                 ventana.Escribe(Prueba.CamposPlan, new[] { null, "Plan dos cambiado", "2001-01-01", null, null, null, null, null, null, null, "460", "410", null, null, null, null, "4", "Redes" });
                 Assert.Equal(new[] { "Modificación de datos de planes de estudio" }, ventana.Pulsa("btnNuevoPlan"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboPlanEstudios").Elige("2"));
-                Assert.Equal(new[] { "2", "Plan dos cambiado", "2001-01-01", "2009-07-31", "460", "410", "4", "Redes" },
+                Assert.Equal(new[] { "2", "Plan dos cambiado", "2001-01-01", "", "460", "410", "4", "Redes" },
                     new[] { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia", "txtTotalCreditos", "txtCreditosObligatorios", "txtSindoales", "txtDescAreaEspecializacion" }.Select(ventana.Texto));
                 Assert.True(ventana.Control<TextBox>("txtDescribePlan").ReadOnly);
             }
