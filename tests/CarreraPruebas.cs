@@ -6,9 +6,6 @@ namespace Planes_Estudio
 {
     public class CarreraPruebas
     {
-        static readonly string[] Campos = { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios",
-            "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" };
-
         [Fact]
         public void NuevaCarreraGuardadaSeListaYSeLee()
         {
@@ -18,13 +15,13 @@ namespace Planes_Estudio
                 Assert.Empty(ventana.Pulsa("btnNuevaCarrera"));
                 Assert.Equal("Cancelar Carrera", ventana.Texto("btnModifcarCarrera"));
                 string[] valores = { "NVA1", "Nueva uno", "Nva", "Maestría", "911N", "Maestra", "Maestro" };
-                ventana.Escribe(Campos, valores);
+                ventana.Escribe(Prueba.CamposCarrera, valores);
                 Assert.Equal(new[] { "Guardando carrera" }, ventana.Pulsa("btnNuevaCarrera"));
                 Assert.Equal("Nueva Carrera", ventana.Texto("btnNuevaCarrera"));
                 Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
                 Assert.Contains("Nueva uno", ventana.Lista("cboCarreras"));
                 Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Nueva uno"));
-                Assert.Equal(valores, Campos.Select(ventana.Texto));
+                Assert.Equal(valores, Prueba.CamposCarrera.Select(ventana.Texto));
             }
         }
 

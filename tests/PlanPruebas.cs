@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -7,7 +6,7 @@ namespace Planes_Estudio
 {
     public class PlanPruebas
     {
-        static readonly object[] Plan = { "Plan", "2000-08-01", DBNull.Value, "2000-05-15", 10, "Semestre", "Ascendente", "Semestres", 0, 450, 400, 50, 25, 2, 8, 3, "Ninguna" };
+        static readonly object[] Plan = { "Plan", "2000-08-01", null, "2000-05-15", 10, "Semestre", "Ascendente", "Semestres", 0, 450, 400, 50, 25, 2, 8, 3, "Ninguna" };
 
         /// <summary>A window with the career chosen, whose plan 1 is stored.</summary>
         static frmPlanEstudios ConCarrera(string clave)

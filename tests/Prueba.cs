@@ -13,6 +13,9 @@ namespace Planes_Estudio
     /// <summary>What the tests share: the window's controls, real message boxes, and data stored in MariaDB.</summary>
     static class Prueba
     {
+        public static readonly string[] CamposCarrera = { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios",
+            "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" };
+
         public static readonly string[] CamposPlan = { "txtClavePlan", "txtDescribePlan", "txtInicioVigencia", "txtFinVigencia",
             "txtAprobacionPlan", "txtTotalPeriodos", "txtTipoPeriodo", "txtOrdenNiveles", "txtNivelesLargos",
             "txtNivelesRomanos", "txtTotalCreditos", "txtCreditosObligatorios", "txtCreditosOptativos",

@@ -34,7 +34,7 @@ namespace Planes_Estudio
                 {
                     Prueba.SinMensajes(() => carreras.Elige("Elige " + letra));
                     Assert.Equal(new[] { "ELI" + letra, "Elige " + letra, "El" + letra, "Grado " + letra, "911" + letra, "Licenciada " + letra, "Licenciado " + letra },
-                        new[] { "txtClaveCarrera", "txtNombreCarrera", "txtNombreCarreraCorto", "txtGradoEstudios", "txtClaveSep911", "txtTituloFemenino", "txtTituloMasculino" }.Select(ventana.Texto));
+                        Prueba.CamposCarrera.Select(ventana.Texto));
                     Assert.Equal(letra == "B" ? new[] { "3", "7" } : new string[0], ventana.Lista("cboPlanEstudios"));
                 }
             }
