@@ -259,6 +259,7 @@ namespace Planes_Estudio
                 }
                 else
                 {
+                    SqlDr.Close();
                     MessageBox.Show("No existen materias posibles para que sean requisito", "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
@@ -296,6 +297,7 @@ namespace Planes_Estudio
                 BSBrequisitos = Bsource;
                 if (Tabla.Rows.Count > 0)
                 {
+                    SqlDr.Close();
                     MessageBox.Show("La materia ya está registrada como requisito", "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                     
@@ -379,6 +381,7 @@ namespace Planes_Estudio
                 BSBrequisitos = Bsource;
                 if (Tabla.Rows.Count > 0)
                 {
+                    SqlDr.Close();
                     MessageBox.Show("La materia ya está registrada como equivalencia", "Agregando materia equivalente", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
 
@@ -438,10 +441,12 @@ namespace Planes_Estudio
                     RegusxPlan = Convert.ToInt32(Dr["Regularizaciones_plan"]);
                     TotalSinodales = Convert.ToInt32(Dr["total_sinodales"]);
                     NombreAEspecializacion = Dr["nombre_area_especializacion"].ToString();
+                    Dr.Close();
                     return true;
                 }
                 else
                 {
+                    Dr.Close();
                     return false;
                 }
                 
@@ -507,12 +512,13 @@ namespace Planes_Estudio
         /// </summary>
         public bool CargarMateria(int ClaveMateria)
         {
+            SqlDataReader Dr = null;
             try
             {
                 SqlCommand Consultacomand = new SqlCommand("Consulta_Datos_Materia", EscolarConexion);
                 Consultacomand.CommandType = CommandType.StoredProcedure;
                 Consultacomand.Parameters.AddWithValue("ClaveMateria",ClaveMateria);
-                SqlDataReader Dr = Consultacomand.ExecuteReader(CommandBehavior.SingleRow);
+                Dr = Consultacomand.ExecuteReader(CommandBehavior.SingleRow);
                 if (Dr.HasRows)
                 {
                     Dr.Read();
@@ -563,6 +569,8 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
+                if (Dr != null)
+                    Dr.Close();
                 MessageBox.Show("No se pueden consultar los datos, debido al siguiente error: " + Er.ToString(), "Buscando datos de materia", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }

@@ -27,6 +27,7 @@ namespace Planes_Estudio
         {
             DatosPlanesEstudio.Conectar(DatosConexion);
             DatosPlanesEstudio.CargaCatalogo("Listado_Carreras");
+            DatosPlanesEstudio.Desconectar();
             // The handler is detached while DataSource, DisplayMember and ValueMember are set,
             // because binding raises SelectedIndexChanged. Without this the handler would run
             // before ValueMember is set, and SelectedValue would not yet be the career key.
@@ -197,12 +198,14 @@ namespace Planes_Estudio
         private void cboPlanEstudios_SelectedIndexChanged(object sender, EventArgs e)
         {
             DatosPlanesEstudio.Conectar(DatosConexion);
-            if (DatosPlanesEstudio.Busca_Datos_Plan_Estudios(txtClaveCarrera.Text,Convert.ToInt32(cboPlanEstudios.SelectedValue)))
+            if (!DatosPlanesEstudio.Busca_Datos_Plan_Estudios(txtClaveCarrera.Text,Convert.ToInt32(cboPlanEstudios.SelectedValue)))
             {
-                
+                // A plan that was not read shows no fields, rather than those of the plan before.
+                gpPlanEstudios.Visible = false;
+                btnModificarPlan.Visible = false;
+                DatosPlanesEstudio.Desconectar();
+                return;
             }
-            // These fields are filled whether or not the lookup above returned true, so they show
-            // whatever values DatosPlanesEstudio last held.
             txtClavePlan.Text = DatosPlanesEstudio.ClavePlanEstudios.ToString();
             txtDescribePlan.Text = DatosPlanesEstudio.PlanDescripcion;
             txtInicioVigencia.Text = DatosPlanesEstudio.InicioVigencia;
@@ -305,6 +308,9 @@ namespace Planes_Estudio
                     cboCarreras.Enabled = true;
                     btnModifcarCarrera.Text = "Modificar";
                     btnModifcarCarrera.Visible = false;
+                    // Shows again the career that the list holds, in place of the fields typed in.
+                    if (cboCarreras.SelectedValue != null)
+                        cboCarreras_SelectedIndexChanged(cboCarreras, e);
                     break;
                 case "Modificar":
                     EdicionCarrera();

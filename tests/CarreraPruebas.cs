@@ -60,11 +60,12 @@ namespace Planes_Estudio
         }
 
         [Fact]
-        public void CancelarCarreraVuelveAlEstadoInicial()
+        public void CancelarCarreraVuelveALaCarreraElegida()
         {
             Prueba.GuardaCarrera("CAN", "Cancelada");
             using (frmPlanEstudios ventana = Prueba.AbreVentana())
             {
+                Prueba.SinMensajes(() => ventana.Control<ComboBox>("cboCarreras").Elige("Cancelada"));
                 ventana.Pulsa("btnNuevaCarrera");
                 ventana.Escribe(new[] { "txtClaveCarrera", "txtNombreCarrera" }, new[] { "CAN2", "No guardada" });
                 Assert.Empty(ventana.Pulsa("btnModifcarCarrera"));
@@ -72,6 +73,8 @@ namespace Planes_Estudio
                 Assert.True(ventana.Control<ComboBox>("cboCarreras").Enabled);
                 Assert.True(ventana.Control<TextBox>("txtClaveCarrera").ReadOnly);
                 Assert.DoesNotContain("No guardada", ventana.Lista("cboCarreras"));
+                Assert.Equal(new[] { "CAN", "Cancelada" }, new[] { "txtClaveCarrera", "txtNombreCarrera" }.Select(ventana.Texto));
+                Assert.True(ventana.Control<Button>("btnNuevoPlan").Visible);
             }
         }
     }

@@ -62,6 +62,9 @@ namespace Planes_Estudio
                     datos.ClaveInterna, datos.NombreMateriaConstancias, datos.TipoAula, datos.NumeroExamenes });
             Assert.Equal(new[] { "Ciencias básicas", "Matemáticas", "Básica", "Teórica", "Laboratorio" },
                 new[] { datos.DescArea, datos.DescDepto, datos.DesClasificacion, datos.DescTipoMateria, datos.DescTipoAula });
+            Prueba.Ejecuta("update Materias set clave_area = null where Clave_materia = @p0", 102);
+            Assert.False(Prueba.Con("Buscando datos de materia", () => datos.CargarMateria(102)));
+            Assert.True(Prueba.Sin(() => datos.BuscarMateria(199)));
             Assert.False(Prueba.Con("Buscando datos de materia", () => datos.CargarMateria(199)));
             datos.Desconectar();
         }
@@ -149,6 +152,8 @@ namespace Planes_Estudio
             GuardaMateria(datos, 132, "Obligatoria");
             EnPlan(datos, 131, "LIS", 1, seleccionLibre: 1);
             EnPlan(datos, 132, "LIS", 1);
+            Assert.True(Prueba.Sin(() => datos.Busca_Datos_Plan_Estudios("LIS", 2)));
+            Assert.False(Prueba.Sin(() => datos.Busca_Datos_Plan_Estudios("LIS", 9)));
             datos.CargaCatalogo("Listado_Carreras");
             Assert.Contains("Listados", Columna(datos.BSCatalogo, "Nombrecarrera"));
             datos.CargaPlanestudio("Listado_planes_carrera", "LIS");
