@@ -132,7 +132,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando materias en la base de datos", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando materias en la base de datos", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -163,7 +163,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta de la información debido al siguiente error: " + Er.ToString() ?? "", "Buscando materia en planes de estudio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta de la información debido al siguiente error: " + Er.ToString(), "Buscando materia en planes de estudio", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -196,7 +196,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando materia en planes de estudio", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando materia en planes de estudio", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -225,7 +225,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando requisitos de materia", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando requisitos de materia", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -267,7 +267,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -310,7 +310,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando materias para requisito", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -351,7 +351,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando materias equivalentes", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando materias equivalentes", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -394,7 +394,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Agregando materia equivalente", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Agregando materia equivalente", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
 
@@ -454,7 +454,7 @@ namespace Planes_Estudio
             catch (Exception Er)
             {
                 
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando datos de Plan de estudios", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando datos de Plan de estudios", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
@@ -501,7 +501,7 @@ namespace Planes_Estudio
             }
             catch (Exception Er)
             {
-                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString() ?? "", "Buscando datos de Carrera", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("No se pudo realizar la consulta a la Base de Datos, debido al siguiente error" + Er.ToString(), "Buscando datos de Carrera", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
